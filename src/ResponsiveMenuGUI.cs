@@ -61,7 +61,7 @@ public class ResponsiveMenuGUI : MonoBehaviour
 		}
 		else
 		{
-			UnityEngine.Debug.Log("StartMenuGUI: GUI Skin object missing!");
+			UnityEngine.Debug.Log("ResponsiveMenuGUI: GUI Skin object missing!");
 		}
 		// Any value other than 0 shows the About page; only 0 and 1 are ever assigned here.
 		if (currentMenu == 0)
