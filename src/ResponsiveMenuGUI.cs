@@ -66,17 +66,17 @@ public class ResponsiveMenuGUI : MonoBehaviour
 		// Any value other than 0 shows the About page; only 0 and 1 are ever assigned here.
 		if (currentMenu == 0)
 		{
-			GUI.Label(new Rect((float)((UnityEngine.Screen.width - 540) / 2), (float)50, (float)540, (float)160), "The Door Within: Alleble", "mainMenuTitle");
+			GUI.Label(new Rect((UnityEngine.Screen.width - 540) / 2, 50, 540, 160), "The Door Within: Alleble", "mainMenuTitle");
 			// Buttons sit 170 pixels right of centre at native size, scaled by the width ratio; at
 			// 512 wide the shift is 85.
-			if (GUI.Button(new Rect((float)(((UnityEngine.Screen.width - 140) / 2) + (170 * resolution_ratio_x)), (float)200, (float)140, (float)70), "Enter"))
+			if (GUI.Button(new Rect(((UnityEngine.Screen.width - 140) / 2) + (170 * resolution_ratio_x), 200, 140, 70), "Enter"))
 			{
 				// Set before LoadLevel so the Loading label can show on later OnGUI passes until
 				// the scene switch happens.
 				isLoading = true;
 				UnityEngine.Application.LoadLevel("Alleble");
 			}
-			if (GUI.Button(new Rect((float)(((UnityEngine.Screen.width - 140) / 2) + (170 * resolution_ratio_x)), (float)280, (float)140, (float)70), "About"))
+			if (GUI.Button(new Rect(((UnityEngine.Screen.width - 140) / 2) + (170 * resolution_ratio_x), 280, 140, 70), "About"))
 			{
 				currentMenu = 1;
 			}
@@ -84,24 +84,24 @@ public class ResponsiveMenuGUI : MonoBehaviour
 			// possible.
 			if (!(((UnityEngine.Application.platform == UnityEngine.RuntimePlatform.WindowsWebPlayer) || (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.OSXWebPlayer))))
 			{
-				if (GUI.Button(new Rect((float)(((UnityEngine.Screen.width - 140) / 2) + (170 * resolution_ratio_x)), (float)360, (float)140, (float)70), "Quit"))
+				if (GUI.Button(new Rect(((UnityEngine.Screen.width - 140) / 2) + (170 * resolution_ratio_x), 360, 140, 70), "Quit"))
 				{
 					UnityEngine.Application.Quit();
 				}
 			}
 			if (isLoading)
 			{
-				GUI.Label(new Rect((float)((UnityEngine.Screen.width - 400) / 2), (float)((UnityEngine.Screen.height - 70) / 2), (float)400, (float)70), "Loading...", "mainMenuTitle");
+				GUI.Label(new Rect((UnityEngine.Screen.width - 400) / 2, (UnityEngine.Screen.height - 70) / 2, 400, 70), "Loading...", "mainMenuTitle");
 			}
 		}
 		else
 		{
-			GUI.Label(new Rect((float)((UnityEngine.Screen.width - 540) / 2), (float)50, (float)540, (float)160), "About", "AboutMenuTitle");
+			GUI.Label(new Rect((UnityEngine.Screen.width - 540) / 2, 50, 540, 160), "About", "AboutMenuTitle");
 			// Group coordinates are relative, so the box and Back button inside are placed in a
 			// fixed 350x455 frame raised 90 pixels above centre.
-			GUI.BeginGroup(new Rect((float)((UnityEngine.Screen.width - 350) / 2), (float)((((UnityEngine.Screen.height - 455) / 2) - 90)), (float)350, (float)455));
-			GUI.Box(new Rect((float)0, (float)0, (float)350, (float)455), "A thank you to Wayne Thomas Batson for writing the Door Within series. His detailed descriptions allowed me to build this world for you to explore.\n\nAlso, big thanks to my two brothers, without whose help I probably wouldn't have been able to make this.\n\ncgtextures.com was heavily relied on during the creation of this project because of their wonderful high-quality textures.\n \n Made completely with Blender and the Unity game engine. \n \n MidaZo.com");
-			if (GUI.Button(new Rect((float)270, (float)410, (float)70, (float)35), "Back", backButton))
+			GUI.BeginGroup(new Rect((UnityEngine.Screen.width - 350) / 2, ((UnityEngine.Screen.height - 455) / 2) - 90, 350, 455));
+			GUI.Box(new Rect(0, 0, 350, 455), "A thank you to Wayne Thomas Batson for writing the Door Within series. His detailed descriptions allowed me to build this world for you to explore.\n\nAlso, big thanks to my two brothers, without whose help I probably wouldn't have been able to make this.\n\ncgtextures.com was heavily relied on during the creation of this project because of their wonderful high-quality textures.\n \n Made completely with Blender and the Unity game engine. \n \n MidaZo.com");
+			if (GUI.Button(new Rect(270, 410, 70, 35), "Back", backButton))
 			{
 				currentMenu = 0;
 			}

@@ -33,17 +33,17 @@ public class StartMenuGUI : MonoBehaviour
 		}
 		if (currentMenu == 0)
 		{
-			GUI.Label(new Rect((float)((UnityEngine.Screen.width / 2) - 197), (float)50, (float)540, (float)160), "The Door Within: Alleble", "mainMenuTitle");
+			GUI.Label(new Rect((UnityEngine.Screen.width / 2) - 197, 50, 540, 160), "The Door Within: Alleble", "mainMenuTitle");
 			// Buttons are anchored to the bottom edge; heights below about 600 pixels give
 			// negative y and push them off the top.
-			if (GUI.Button(new Rect((float)((UnityEngine.Screen.width / 2) + 150), (float)((UnityEngine.Screen.height - 600)), (float)140, (float)70), "Enter"))
+			if (GUI.Button(new Rect((UnityEngine.Screen.width / 2) + 150, UnityEngine.Screen.height - 600, 140, 70), "Enter"))
 			{
 				// Set before LoadLevel so the Loading label can show on later OnGUI passes until
 				// the scene switch happens.
 				isLoading = true;
 				UnityEngine.Application.LoadLevel("Alleble");
 			}
-			if (GUI.Button(new Rect((float)((UnityEngine.Screen.width / 2) + 150), (float)((UnityEngine.Screen.height - 520)), (float)140, (float)70), "About"))
+			if (GUI.Button(new Rect((UnityEngine.Screen.width / 2) + 150, UnityEngine.Screen.height - 520, 140, 70), "About"))
 			{
 				currentMenu = 1;
 			}
@@ -51,28 +51,28 @@ public class StartMenuGUI : MonoBehaviour
 			// possible.
 			if (!(((UnityEngine.Application.platform == UnityEngine.RuntimePlatform.WindowsWebPlayer) || (UnityEngine.Application.platform == UnityEngine.RuntimePlatform.OSXWebPlayer))))
 			{
-				if (GUI.Button(new Rect((float)((UnityEngine.Screen.width / 2) + 150), (float)((UnityEngine.Screen.height - 440)), (float)140, (float)70), "Quit"))
+				if (GUI.Button(new Rect((UnityEngine.Screen.width / 2) + 150, UnityEngine.Screen.height - 440, 140, 70), "Quit"))
 				{
 					UnityEngine.Application.Quit();
 				}
 			}
 			if (isLoading)
 			{
-				GUI.Label(new Rect((float)((UnityEngine.Screen.width / 2) - 110), (float)((UnityEngine.Screen.height / 2) - 60), (float)400, (float)70), "Loading...", "mainMenuTitle");
+				GUI.Label(new Rect((UnityEngine.Screen.width / 2) - 110, (UnityEngine.Screen.height / 2) - 60, 400, 70), "Loading...", "mainMenuTitle");
 			}
 		}
 		else
 		{
 			// Positions here are fixed pixel offsets from the screen centre with no scaling to the
 			// screen size.
-			GUI.Label(new Rect((float)((UnityEngine.Screen.width / 2) - 197), (float)50, (float)540, (float)160), "About", "AboutMenuTitle");
+			GUI.Label(new Rect((UnityEngine.Screen.width / 2) - 197, 50, 540, 160), "About", "AboutMenuTitle");
 			// The Back button is drawn before the box, so the box is drawn over it where they
 			// overlap.
-			if (GUI.Button(new Rect((float)((UnityEngine.Screen.width / 2) + 180), (float)((UnityEngine.Screen.height / 2) + 65), (float)140, (float)70), "Back"))
+			if (GUI.Button(new Rect((UnityEngine.Screen.width / 2) + 180, (UnityEngine.Screen.height / 2) + 65, 140, 70), "Back"))
 			{
 				currentMenu = 0;
 			}
-			GUI.Box(new Rect((float)((UnityEngine.Screen.width / 2) - 200), (float)((UnityEngine.Screen.height / 2) - 320), (float)350, (float)455), "Thank you Wayne Thomas Batson for writing the Door Within series, otherwise I wouldn't have had any descriptions to base this off of, and the world would have never gotten three very good books.\n\nA very big thanks to my two brothers, without whose help I probably wouldn't have been able to make this.\n\ncgtextures.com was heavily relied on during the creation of this project because of their wonderful high-quality textures.\n \n Made completely with Blender and the Unity game engine. \n \n MidaZo.com");
+			GUI.Box(new Rect((UnityEngine.Screen.width / 2) - 200, (UnityEngine.Screen.height / 2) - 320, 350, 455), "Thank you Wayne Thomas Batson for writing the Door Within series, otherwise I wouldn't have had any descriptions to base this off of, and the world would have never gotten three very good books.\n\nA very big thanks to my two brothers, without whose help I probably wouldn't have been able to make this.\n\ncgtextures.com was heavily relied on during the creation of this project because of their wonderful high-quality textures.\n \n Made completely with Blender and the Unity game engine. \n \n MidaZo.com");
 		}
 	}
 	
