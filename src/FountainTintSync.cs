@@ -16,10 +16,8 @@ public class FountainTintSync : MonoBehaviour
 	public virtual void Update()
 	{
 		// The tag search runs every frame and picks up water objects added or removed at runtime.
-		GameObject[] array = GameObject.FindGameObjectsWithTag("Fountain Water");
-		int i = 0;
-		GameObject[] array2 = array;
-		for (int length = array2.Length; i < length; i++)
+		GameObject[] waterObjects = GameObject.FindGameObjectsWithTag("Fountain Water");
+		for (int i = 0; i < waterObjects.Length; i++)
 		{
 			// The tint is computed from the sun light each frame, so it follows sunlight colour
 			// changes.
@@ -28,7 +26,7 @@ public class FountainTintSync : MonoBehaviour
 			color.r = Mathf.Clamp(color.r, 0.1f, 1);
 			color.g = Mathf.Clamp(color.g, 0.1f, 1);
 			color.b = Mathf.Clamp(color.b, 0.1f, 1);
-			array2[i].renderer.material.SetColor("_horizonColor", color);
+			waterObjects[i].renderer.material.SetColor("_horizonColor", color);
 		}
 	}
 	
